@@ -46,9 +46,7 @@ public class SceneSetup10 : SceneSetup
             return;
         }
 
-        EnemyFreeShip eShip;
-
-        eShip = Instantiate(freeShip);
+        Instantiate(freeShip);
     }
 
 

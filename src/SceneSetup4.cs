@@ -43,9 +43,7 @@ public class SceneSetup4 : SceneSetup
             return;
         }
 
-        EnemyFreeShip eShip;
-
-        eShip = Instantiate(freeShip);
+        Instantiate(freeShip);
     }
 
     public void startFreeShip2()

@@ -46,9 +46,7 @@ public class SceneSetup5 : SceneSetup
             return;
         }
 
-        EnemyFreeShip eShip;
-
-        eShip = Instantiate(freeShip);
+        Instantiate(freeShip);
     }
 
     public void startFreeShip2()

@@ -45,9 +45,7 @@ public class SceneSetup6 : SceneSetup
             return;
         }
 
-        EnemyFreeShip eShip;
-
-        eShip = Instantiate(freeShip);
+        Instantiate(freeShip);
     }
 
 

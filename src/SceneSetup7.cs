@@ -44,9 +44,7 @@ public class SceneSetup7 : SceneSetup
             return;
         }
 
-        EnemyFreeShip eShip;
-
-        eShip = Instantiate(freeShip);
+        Instantiate(freeShip);
     }
 
 
