@@ -192,7 +192,7 @@ public class PowerManager : MonoBehaviour
     public void updateUILife()
     {
         // Float division so the bar scales smoothly, e.g. 40 / 100 gives width 0.4.
-        float lifeVal = (float)currentLife / (float)maxLife;
+        float lifeVal = (float)currentLife / maxLife;
         lifeLine.transform.localScale = new Vector3(lifeVal, 1f, 1f);
 
         lifeTxt.text = currentLife.ToString() + " / " + maxLife;
@@ -200,7 +200,7 @@ public class PowerManager : MonoBehaviour
 
     public void updateUIPower()
     {
-        float powerVal = (float)currentPower / (float)maxPower;
+        float powerVal = (float)currentPower / maxPower;
         powerLine.transform.localScale = new Vector3(powerVal, 1f, 1f);
 
         powerTxt.text = currentPower.ToString() + " / " + maxPower;

@@ -113,7 +113,7 @@ public class SceneSetup : MonoBehaviour
 
     public virtual void initGift(Vector3 pos, int gIndex = 0)
     {
-        BoxGift giftBox = Instantiate(boxGift, pos, Quaternion.identity) as BoxGift;
+        BoxGift giftBox = Instantiate(boxGift, pos, Quaternion.identity);
         // The first four gifts (giftIndex 0 to 3) are type 2; after that types cycle, e.g. index 4
         // gives 0, 5 gives 1, 6 gives 2.
         if (giftIndex <= 3)
@@ -135,7 +135,7 @@ public class SceneSetup : MonoBehaviour
         }
 
         // Truncating a float in [0, Length) gives a valid array index.
-        int ranAst = (int)Random.Range(0f, (float)asteroidPrefabs.Length);
+        int ranAst = (int)Random.Range(0f, asteroidPrefabs.Length);
         float ranPosY = Random.Range(Config.vTopLeft.y, 0f);
         // Spawns 2 to 10 units beyond the right edge so objects enter from off screen.
         float ranCamX = Config.vTopRight.x + Random.Range(2f, 10f);
@@ -150,7 +150,7 @@ public class SceneSetup : MonoBehaviour
             return;
         }
 
-        int ranAst = (int)Random.Range(0f, (float)asteroidPrefabs.Length);
+        int ranAst = (int)Random.Range(0f, asteroidPrefabs.Length);
         float ranPosY = Random.Range(Config.vBottomLeft.y, 0f);
         float ranCamX = Config.vTopRight.x + Random.Range(2f, 10f);
 
@@ -164,7 +164,7 @@ public class SceneSetup : MonoBehaviour
             return;
         }
 
-        int ranAst = (int)Random.Range(0f, (float)asteroidPrefabs.Length);
+        int ranAst = (int)Random.Range(0f, asteroidPrefabs.Length);
         float ranPosY = Random.Range(Config.vTopLeft.y / 2f, Config.vBottomLeft.y / 2f);
         float ranCamX = Config.vTopRight.x + Random.Range(2f, 10f);
 
@@ -178,7 +178,7 @@ public class SceneSetup : MonoBehaviour
             return;
         }
 
-        int ranAst = (int)Random.Range(0f, (float)asteroidPrefabs.Length);
+        int ranAst = (int)Random.Range(0f, asteroidPrefabs.Length);
         float ranPosY = Random.Range(Config.vTopLeft.y, Config.vBottomLeft.y);
         float ranCamX = Config.vTopRight.x + Random.Range(2f, 10f);
 

@@ -21,7 +21,7 @@ public class SceneSetup0 : SceneSetup
 
     public override void initGift(Vector3 pos, int gIndex = 0)
     {
-        BoxGift giftBox = Instantiate(boxGift, pos, Quaternion.identity) as BoxGift;
+        BoxGift giftBox = Instantiate(boxGift, pos, Quaternion.identity);
         giftBox.setType(gIndex);
         giftIndex++;
     }
