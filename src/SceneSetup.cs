@@ -53,15 +53,15 @@ public class SceneSetup : MonoBehaviour
 
         EnemyFreeShip eShip;
 
-        int ranNum = 0;
+        int extraShips = 0;
 
         // After the last wave each call spawns three ships instead of one.
         if (waveIndex >= maxWave)
         {
-            ranNum = 2;
+            extraShips = 2;
         }
 
-        for (int i = 0; i <= ranNum; i++)
+        for (int i = 0; i <= extraShips; i++)
         {
             eShip = Instantiate(freeShip);
             // Ship level rises with progress: level 1 past wave 2, level 2 past wave 4.
@@ -111,7 +111,7 @@ public class SceneSetup : MonoBehaviour
         return enemyWaveInstance;
     }
 
-    public virtual void initGift(Vector3 pos, int gIndex = 0)
+    public virtual void initGift(Vector3 pos, int giftType = 0)
     {
         BoxGift giftBox = Instantiate(boxGift, pos, Quaternion.identity);
         // The first four gifts (giftIndex 0 to 3) are type 2; after that types cycle, e.g. index 4

@@ -19,10 +19,10 @@ public class SceneSetup0 : SceneSetup
         giftIndex = 0;
     }
 
-    public override void initGift(Vector3 pos, int gIndex = 0)
+    public override void initGift(Vector3 pos, int giftType = 0)
     {
         BoxGift giftBox = Instantiate(boxGift, pos, Quaternion.identity);
-        giftBox.setType(gIndex);
+        giftBox.setType(giftType);
         giftIndex++;
     }
 }
